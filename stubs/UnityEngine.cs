@@ -85,7 +85,7 @@ namespace UnityEngine {
 		public T GetComponent<T> () => gameObject.GetComponent<T> ();
 	}
 
-	public class MonoBehaviour : Component { }
+	public class MonoBehaviour : Component { internal bool started; }
 
 	public class Transform {
 		public Vector3 position;
@@ -101,12 +101,11 @@ namespace UnityEngine {
 		public static List<GameObject> scene = new List<GameObject> ();
 		public static int level, next = -1;
 		public static bool quit;
-		static HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour> ();
 
 		public static void Step (float deltaTime) {
 			Time.deltaTime = deltaTime;
 			var behaviours = scene.SelectMany (g => g.components).OfType<MonoBehaviour> ().ToList ();
-			foreach (var b in behaviours.Where (started.Add)) Call (b, "Start");
+			foreach (var b in behaviours.Where (b => !b.started)) { b.started = true; Call (b, "Start"); }
 			foreach (var b in behaviours) Call (b, "Update");
 			scene.RemoveAll (g => g.destroyed);
 			Input.key = null;
